@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class Program
 {
-	const string Aide = "commandes : mouse X Y | press X Y | wait S | hover NOM | click NOM | enter NOM [QUI] | hit NOM";
+	const string Aide = "commandes : mouse X Y, press X Y, wait S, hover NOM, click NOM, enter NOM [QUI], hit NOM";
 	public static List<GameObject> scene;
 
 	public static void Main ()
@@ -107,7 +107,7 @@ public static class Program
 			cible.SendMessage ("OnTriggerEnter", qui.GetComponent<Collider> ());
 			break;
 		case "hit" when m.Length == 2 && cible != null:
-			cible.SendMessage ("OnCollisionEnter", new Collision { gameObject = qui });
+			cible.SendMessage ("OnCollisionEnter", new Collision (qui));
 			break;
 		default:
 			return Aide;
