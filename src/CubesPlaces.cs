@@ -37,7 +37,7 @@ public class CubesPlaces : MonoBehaviour {
 
 		// Highlight timeout check, to transit to the normal color.
 		if (attendre < Time.time) {
-			renderer.material = initial;
+			renderer.material = etatCube == 0 ? initial : InCass;
 		}
 		Debug.Log (score);
 	
@@ -57,6 +57,7 @@ public class CubesPlaces : MonoBehaviour {
 		// Highlight due to block in place.
 		if (etatCube > 0) {
 			renderer.material = InCassH;
+			attendre = Time.time + 0.5f;
 		}
 	}
 	

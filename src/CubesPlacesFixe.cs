@@ -19,8 +19,7 @@ public class CubesPlacesFixe : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Because attendre is never set, the normal material is reapplied every frame, replacing
-		// the hover color.
+		// Highlight timeout check, to transit to the normal color.
 		if (attendre < Time.time) {
 			renderer.material = InCassNormal;
 		}
@@ -33,6 +32,7 @@ public class CubesPlacesFixe : MonoBehaviour {
 	void OnMouseEnter() {
 		if (etatCube == 0) {
 			renderer.material = InCassHover;
+			attendre = Time.time + 0.5f;
 		}
 	}
 	

@@ -16,7 +16,7 @@ public class Mort_et_Respoon : MonoBehaviour
 	/// <summary>
 	/// A reset point for the assigned player on contact with this hazard.
 	/// </summary>
-	void OnColisionEnter (Collision collision)
+	void OnCollisionEnter (Collision collision)
 	{
 		if (collision.gameObject == joueur) {
 			Debug.Log ("This is a debug build!");

@@ -51,6 +51,21 @@ public class LabyrinthTests
 		Program.Command ("click cube1");
 		Assert.Equal (hauteur, Hauteur ("cube1"));
 		Assert.Equal (1, Labyrinth.scoreCube);
+		Program.Command ("wait 0.5");
+		Assert.Equal ("InCass", Material ("cube1"));
+		Program.Command ("hover cube1");
+		Assert.Equal ("InCassH", Material ("cube1"));
+		Program.Command ("wait 0.5");
+		Assert.Equal ("InCass", Material ("cube1"));
+	}
+
+	[Fact]
+	public void FixedTileHighlights ()
+	{
+		Program.Command ("hover fixe");
+		Assert.Equal ("InCassHover", Material ("fixe"));
+		Program.Command ("wait 0.5");
+		Assert.Equal ("InCassNormal", Material ("fixe"));
 	}
 
 	[Fact]
@@ -66,9 +81,12 @@ public class LabyrinthTests
 	}
 
 	[Fact]
-	public void HazardReloadsTheLevel ()
+	public void HazardSendsJoueurBack ()
 	{
 		Program.Command ("click cube1");
+		Program.Command ("hit piege");
+		Assert.Equal (new Vector3 (6.661701f, 1.632618f, 0.6748987f), Program.Find ("joueur").transform.position);
+		Assert.Equal (1, Labyrinth.scoreCube);
 		Program.Command ("enter piege");
 		Assert.Equal ("Score : 1", Label ());
 		Assert.Equal (0, Labyrinth.scoreCube);
