@@ -66,7 +66,7 @@ public class CubesPlaces : MonoBehaviour {
 		// Tiles which are still not occupied.
 		if (etatCube == 0) {
 			// Current tile raise movement and indicate it as occupied.
-			transform.Translate(Vector3.up * vitesse * Time.deltaTime*500);
+			transform.Translate(Vector3.up * vitesse * 10);
 			renderer.material = InCass;
 			etatCube++;
 			// Increment of the block counter achieved.

@@ -51,6 +51,10 @@ public class LabyrinthTests
 		Program.Command ("click cube1");
 		Assert.Equal (hauteur, Hauteur ("cube1"));
 		Assert.Equal (1, Labyrinth.scoreCube);
+		Time.deltaTime = 0.01f;
+		Program.Command ("click cube2");
+		Time.deltaTime = 0.02f;
+		Assert.Equal (hauteur, Hauteur ("cube2"));
 		Program.Command ("wait 0.5");
 		Assert.Equal ("InCass", Material ("cube1"));
 		Program.Command ("hover cube1");
