@@ -84,7 +84,7 @@ public class Labyrinth : MonoBehaviour
         Vector3 p = Input.mousePosition;
         // GUI coordinates have y growing downward, so the mouse y is flipped; the 16 offsets
         // center the 32 pixel image.
-        GUI.Label(new Rect(p.x - 16, Screen.height - Input.mousePosition.y - 16, 32, 32), pointeurSouris);
+        GUI.Label(new Rect(p.x - 16, Screen.height - p.y - 16, 32, 32), pointeurSouris);
     }
 
     void OnGUICalcul()
